@@ -72,21 +72,22 @@ namespace Melranex.Setup.Net7Runtime
 
         private static string[] GetDotNetVersions()
         {
-            var proc = Process.Start(new ProcessStartInfo(CmdLocation)
+            using (var proc = Process.Start(new ProcessStartInfo(CmdLocation)
             {
                 Arguments = CmdCommand,
                 RedirectStandardOutput = true,
                 UseShellExecute = false,
                 CreateNoWindow = true
-            });
+            }))
+            {
+                // Output is read to the end before WaitForExit so a full output pipe cannot block the
+                // child while we wait on it.
+                var output = proc.StandardOutput.ReadToEnd().Split(new []{ Environment.NewLine }, StringSplitOptions.None);
 
-            // Output is read to the end before WaitForExit so a full output pipe cannot block the
-            // child while we wait on it.
-            var output = proc.StandardOutput.ReadToEnd().Split(new []{ Environment.NewLine }, StringSplitOptions.None);
+                proc.WaitForExit();
 
-            proc.WaitForExit();
-
-            return output;
+                return output;
+            }
         }
     }
 }
