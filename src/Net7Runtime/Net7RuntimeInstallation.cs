@@ -61,13 +61,13 @@ namespace Melranex.Setup.Net7Runtime
         private static bool CheckNet7OrHigherRuntimeInstalled(string[] dotNetList)
         {
             // trim to first '.', leaving just first number
-            var highestVersion = dotNetList.Select(x => x.Replace(DotnetRuntimeName, "").Trim())
+            var majorVersions = dotNetList.Select(x => x.Replace(DotnetRuntimeName, "").Trim())
                 .Select(x => x.Substring(0, x.IndexOf('.')));
 
             // get if any 7 or higher
-            var has7Or8 = highestVersion.Where(x => int.Parse(x) >= 7).ToArray();
+            var majorVersions7OrHigher = majorVersions.Where(x => int.Parse(x) >= 7).ToArray();
 
-            return has7Or8.Length != 0;
+            return majorVersions7OrHigher.Length != 0;
         }
 
         private static string[] GetDotNetVersions()
